@@ -1,0 +1,10 @@
+namespace GALREVAN.PersonalizationService.Entities;
+
+public class MyFilterEntity
+{
+    public int Id { get; set; }
+
+    public string ApplicationId { get; set; } = default!;
+
+    public string OwnerId { get; set; } = default!;
+}
